@@ -16,8 +16,8 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
     void Awake()
     {
- 
-
+        Chartboost.didCacheInterstitial += ChartboostAdCached;
+        Chartboost.didFailToLoadInterstitial += ChartboostAdFailedToLoad;
     }
 
     // Use this for initialization
@@ -114,9 +114,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
     }
     public void HeyzApShow()
     {
-
-
-   
+        HZInterstitialAd.show("default");
     }
     public void MoreApps()
     {
