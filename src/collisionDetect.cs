@@ -909,7 +909,7 @@ public class collisionDetect : MonoBehaviour
 		GameObject.Find ("ClothTable2").GetComponent<TweenPosition> ().duration = 0.2f;
 		GameObject.Find ("ClothTable2").GetComponent<TweenPosition> ().enabled = true;
 		yield return new WaitForSeconds (0.05f);
-		GameObject.Find ("ClothTable3").GetComponent<TweenPosition> ().from = new Vector3 (-82f, -370f, 0);
+		GameObject.Find ("ClothTable3").GetComponent<TweenPosition> ().from = new Vector3 (82f, -370f, 0);
 		GameObject.Find ("ClothTable3").GetComponent<TweenPosition> ().to = new Vector3 (735f, -370f, 0);
 		GameObject.Find ("ClothTable3").GetComponent<TweenPosition> ().duration = 0.2f;
 		GameObject.Find ("ClothTable3").GetComponent<TweenPosition> ().enabled = true;

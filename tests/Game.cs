@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,6 +37,55 @@ public abstract class Game : IDisposable
 	protected static T Find<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
 
 	protected static RectTransform Rect(string name) => Find<RectTransform>(name);
+
+	/// <summary>What every stage scene holds: the camera (a world unit is a pixel), the sound, the
+	/// guide arrows, the hidden coin panel of this stage and the TouchTools that drives them.</summary>
+	protected static TouchTools Stage(int level)
+	{
+		StaticVariables.LevelSelect = level;
+		Scenes.SoundClip();
+		GameObject eye = Scenes.Make("Main Camera");
+		eye.tag = "MainCamera";
+		eye.transform.localPosition = new Vector3(0, 0, -10);
+		eye.AddComponent<Camera>().orthographicSize = Screen.height / 2f;
+		Scenes.Tween<TweenPosition>(Scenes.Picture("Arrow", null, false).gameObject);
+		Scenes.Tween<TweenPosition>(Scenes.Picture("PointArrow").gameObject);
+		GameObject panel = Scenes.Make("CoinsPanel");
+		Scenes.Tween<TweenScale>(Scenes.Make("Stage" + level + "CoinsPopUp", panel));
+		Scenes.Make("CoinsGet", panel).AddComponent<Text>();
+		Scenes.Make("TotalTopCoin", panel).AddComponent<Text>();
+		for (int tick = 1; tick <= 5; tick++) Scenes.Picture("Tick" + tick, panel, false);
+		Scenes.Make("CoinsNextButton", panel).AddComponent<Button>().interactable = false;
+		Scenes.Make("Confetti", panel);
+		panel.SetActive(false);
+		TouchTools tools = Scenes.Make("TouchTools").AddComponent<TouchTools>();
+		tools.CoinsPanel = panel;
+		return tools;
+	}
+
+	/// <summary>A draggable item: an image with the trigger collider that drops deliver.</summary>
+	protected static GameObject Item(string name, bool shown = true, string tag = "Untagged")
+	{
+		GameObject item = Scenes.Picture(name, null, shown).gameObject;
+		item.AddComponent<BoxCollider2D>();
+		item.tag = tag;
+		return item;
+	}
+
+	/// <summary>A drop target: a collisionDetect with its trigger collider.</summary>
+	protected static GameObject Target(string name, bool open = true, GameObject parent = null)
+	{
+		GameObject target = Scenes.Make(name, parent);
+		target.AddComponent<collisionDetect>();
+		target.AddComponent<BoxCollider2D>().enabled = open;
+		return target;
+	}
+
+	/// <summary>The physics engine's part: the dragged item's collider enters the target's trigger.</summary>
+	protected static void Drop(string item, string target) =>
+		GameObject.Find(target).SendMessage("OnTriggerEnter2D", Find<Collider2D>(item));
+
+	protected static Vector3 At(string name) => GameObject.Find(name).transform.localPosition;
 
 	public void Dispose() => Console.SetOut(console);
 }
