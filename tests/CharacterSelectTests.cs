@@ -10,10 +10,7 @@ public class CharacterSelectTests : Game
 
 	void Open(int coins)
 	{
-		PlayerPrefs.SetInt("TotalCoins", coins);
-		Application.LoadLevel(1);
-		Engine.Run(0);
-		Scenes.SoundClip();
+		Enter(1, coins);
 		screen = Scenes.CharacterSelection();
 		Engine.Run(0);
 	}

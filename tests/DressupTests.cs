@@ -12,13 +12,7 @@ public class DressupTests : Game
 		StaticVariables.CharacterSelected = 2;
 		tools = Stage(4);
 		blink = Scenes.Make("Characters").AddComponent<CharacterSetAndBlink>();
-		blink.CharacterArray = new GameObject[3];
-		for (int i = 0; i < 3; i++)
-		{
-			blink.CharacterArray[i] = Scenes.Picture("Character" + (i + 1)).gameObject;
-			Scenes.Picture("Eyes", blink.CharacterArray[i], false);
-			blink.CharacterArray[i].SetActive(false);
-		}
+		blink.CharacterArray = Characters("Eyes");
 		tools.SandlesBar = Scenes.Make("SandlesBar");
 		tools.ButtonsBar = Scenes.Make("ButtonsBar");
 		tools.ClipsBar = Scenes.Make("ClipsBar");

@@ -38,6 +38,28 @@ public abstract class Game : IDisposable
 
 	protected static RectTransform Rect(string name) => Find<RectTransform>(name);
 
+	/// <summary>The scene at this build index has loaded with these coins saved; the sound is kept from the menu.</summary>
+	protected static void Enter(int level, int coins)
+	{
+		PlayerPrefs.SetInt("TotalCoins", coins);
+		Application.LoadLevel(level);
+		Engine.Run(0);
+		Scenes.SoundClip();
+	}
+
+	/// <summary>Character1 to 3, hidden, each with these child images, hidden.</summary>
+	protected static GameObject[] Characters(params string[] parts)
+	{
+		GameObject[] models = new GameObject[3];
+		for (int i = 0; i < 3; i++)
+		{
+			models[i] = Scenes.Picture("Character" + (i + 1)).gameObject;
+			foreach (string part in parts) Scenes.Picture(part, models[i], false);
+			models[i].SetActive(false);
+		}
+		return models;
+	}
+
 	/// <summary>What every stage scene holds: the camera (a world unit is a pixel), the sound, the
 	/// guide arrows, the hidden coin panel of this stage and the TouchTools that drives them.</summary>
 	protected static TouchTools Stage(int level)

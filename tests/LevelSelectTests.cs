@@ -10,10 +10,7 @@ public class LevelSelectTests : Game
 	void Open(int character, int coins)
 	{
 		StaticVariables.CharacterSelected = character;
-		PlayerPrefs.SetInt("TotalCoins", coins);
-		Application.LoadLevel(2);
-		Engine.Run(0);
-		Scenes.SoundClip();
+		Enter(2, coins);
 		screen = Scenes.LevelSelection();
 		Engine.Run(0);
 	}

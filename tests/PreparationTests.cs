@@ -14,13 +14,7 @@ public class PreparationTests : Game
 		StaticVariables.CharacterSelected = character;
 		tools = Stage(1);
 		bar = Scenes.Make("ClothSetOnBar").AddComponent<ClothSetOnBar>();
-		bar.CharacterArray = new GameObject[3];
-		for (int i = 0; i < 3; i++)
-		{
-			GameObject model = bar.CharacterArray[i] = Scenes.Picture("Character" + (i + 1)).gameObject;
-			foreach (string part in new[] { "Dressed", "EyesClosed", "Reaction" }) Scenes.Picture(part, model, false);
-			model.SetActive(false);
-		}
+		bar.CharacterArray = Characters("Dressed", "EyesClosed", "Reaction");
 		for (int t = 1; t <= 4; t++)
 		{
 			GameObject table = Item("ClothTable" + t);

@@ -13,14 +13,8 @@ public class SewingTests : Game
 		StaticVariables.CharacterSelected = character;
 		tools = Stage(3);
 		blink = Scenes.Make("Characters").AddComponent<CharacterSetAndBlink>();
-		blink.CharacterArray = new GameObject[3];
-		for (int i = 0; i < 3; i++)
-		{
-			GameObject model = blink.CharacterArray[i] = Scenes.Picture("Character" + (i + 1)).gameObject;
-			Scenes.Picture("Eyes", model, false);
-			model.SetActive(false);
-			Scenes.Picture("Hands" + (i + 1), null, false);
-		}
+		blink.CharacterArray = Characters("Eyes");
+		for (int n = 1; n <= 3; n++) Scenes.Picture("Hands" + n, null, false);
 		Item("SewingTrayMachine");
 		Item("ClothTrayPiece", true, "NotMove");
 		Item("ReelTray", true, "NotMove");
