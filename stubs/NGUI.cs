@@ -48,43 +48,45 @@ public abstract class UITweener : MonoBehaviour
 	}
 }
 
-public class TweenPosition : UITweener
+/// <summary>A tween between two Vector3 values of the transform.</summary>
+public abstract class Vector3Tween : UITweener
 {
 	public Vector3 from, to;
 
-	protected override void Sample(float factor) => transform.localPosition = Vector3.Lerp(from, to, factor);
+	protected abstract Vector3 value { get; set; }
 
-	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
+	protected override void Sample(float factor) => value = Vector3.Lerp(from, to, factor);
+
+	protected static T Begin<T>(GameObject go, float duration, Vector3 end) where T : Vector3Tween, new()
 	{
-		TweenPosition tween = Begin<TweenPosition>(go, duration);
-		tween.from = go.transform.localPosition;
-		tween.to = pos;
+		T tween = Begin<T>(go, duration);
+		tween.from = tween.value;
+		tween.to = end;
 		return tween;
 	}
 }
 
-public class TweenScale : UITweener
+public class TweenPosition : Vector3Tween
 {
-	public Vector3 from = new Vector3(1, 1, 1), to = new Vector3(1, 1, 1);
+	protected override Vector3 value { get => transform.localPosition; set => transform.localPosition = value; }
 
-	protected override void Sample(float factor) => transform.localScale = Vector3.Lerp(from, to, factor);
-
-	public static TweenScale Begin(GameObject go, float duration, Vector3 scale)
-	{
-		TweenScale tween = Begin<TweenScale>(go, duration);
-		tween.from = go.transform.localScale;
-		tween.to = scale;
-		return tween;
-	}
+	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos) => Begin<TweenPosition>(go, duration, pos);
 }
 
-public class TweenRotation : UITweener
+public class TweenScale : Vector3Tween
 {
-	public Vector3 from, to;
+	public TweenScale() => from = to = new Vector3(1, 1, 1);
 
-	protected override void Sample(float factor)
+	protected override Vector3 value { get => transform.localScale; set => transform.localScale = value; }
+
+	public static TweenScale Begin(GameObject go, float duration, Vector3 scale) => Begin<TweenScale>(go, duration, scale);
+}
+
+public class TweenRotation : Vector3Tween
+{
+	protected override Vector3 value
 	{
-		Vector3 angles = Vector3.Lerp(from, to, factor);
-		transform.localRotation = Quaternion.Euler(angles.x, angles.y, angles.z);
+		get => transform.localRotation.eulerAngles;
+		set => transform.localRotation = Quaternion.Euler(value.x, value.y, value.z);
 	}
 }
