@@ -16,7 +16,9 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
     void Awake()
     {
+        Chartboost.didCacheInterstitial -= ChartboostAdCached;
         Chartboost.didCacheInterstitial += ChartboostAdCached;
+        Chartboost.didFailToLoadInterstitial -= ChartboostAdFailedToLoad;
         Chartboost.didFailToLoadInterstitial += ChartboostAdFailedToLoad;
     }
 

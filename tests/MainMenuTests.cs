@@ -55,12 +55,19 @@ public class MainMenuTests : Game
 	}
 
 	[Fact]
-	public void M4_EachSecondAFailedChartboostCacheFallsBackToHeyzap()
+	public void M4_EachSecondAFailedChartboostCacheFallsBackToHeyzapOnceOnEveryVisit()
 	{
 		Engine.Run(2.5f);
 		Assert.Equal(3, Regex.Matches(Printed, "Chartboost interstitial cache").Count);
-		Assert.Contains("Heyzap interstitial show default", Printed);
+		Assert.Equal(3, Regex.Matches(Printed, "Heyzap interstitial show default").Count);
 		Assert.DoesNotContain("Chartboost interstitial show", Printed);
+
+		Application.LoadLevel("SplashScene");
+		Engine.Run(0);
+		Scenes.MainMenu();
+		Engine.Run(2.5f);
+		Assert.Equal(6, Regex.Matches(Printed, "Chartboost interstitial cache").Count);
+		Assert.Equal(6, Regex.Matches(Printed, "Heyzap interstitial show default").Count);
 	}
 
 	[Fact]
