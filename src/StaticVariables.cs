@@ -71,13 +71,14 @@ public class StaticVariables : MonoBehaviour {
 
     /// <summary>
     /// Clears per-level progress only. CharacterSelected, LevelSelect, RandomTeeth, trackCounter,
-    /// ScissorMoveToHand, levelButtonAnimationBool, the isDone flags and MiniGameCallFrom keep
-    /// their values. A new static flag must be added here by hand if it should reset.
+    /// levelButtonAnimationBool, the isDone flags and MiniGameCallFrom keep their values. A new
+    /// static flag must be added here by hand if it should reset.
     /// </summary>
     public static void resetAllVariables()
     {
         isApronDoneBool = false;
         isApronDoneBoolComplete = false;
+        ScissorMoveToHand = false;
         LeftPieceCut = false;
         RightPieceCut = false;
         UpperPieceCut = false;

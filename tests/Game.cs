@@ -25,7 +25,6 @@ public abstract class Game : IDisposable
 		StaticVariables.resetAllVariables();
 		StaticVariables.CharacterSelected = StaticVariables.LevelSelect = 1;
 		StaticVariables.MiniGameCallFrom = 0;
-		StaticVariables.ScissorMoveToHand = false;
 		StaticVariables.isDoneLevel1 = StaticVariables.isDoneLevel2 = StaticVariables.isDoneLevel3 = false;
 		ClothMove.tempX = ClothMove.tempY = ClothMove.RotateValue = 0;
 		Console.SetOut(output);

@@ -158,6 +158,12 @@ public class PreparationTests : Game
 		Engine.Run(0.2f);
 		Assert.True(StaticVariables.Level1Complete && StaticVariables.ApronMove);
 		Assert.True(tools.CoinsPanel.activeSelf);
+
+		tools.HomeButton();
+		Engine.Run(0);
+		Open(2);
+		Assert.True(bar.CharacterArray[1].GetComponent<Image>().enabled);
+		Assert.False(bar.CharacterArray[1].transform.GetChild(0).GetComponent<Image>().enabled);
 	}
 
 	[Fact]
