@@ -14,6 +14,9 @@ public class ClothMove : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        tempY = 0;
+        tempX = 0;
+        RotateValue = 0;
     }
 
     // Update is called once per frame

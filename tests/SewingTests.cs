@@ -117,6 +117,14 @@ public class SewingTests : Game
 		Engine.Run(2);
 		Assert.Equal("300", Find<Text>("CoinsGet").text);
 		Assert.Equal(300, PlayerPrefs.GetInt("TotalCoins"));
+
+		tools.CoinsNextButton();
+		Engine.Run(0);
+		Open(1);
+		OpenTheSewingScreen();
+		Engine.Run(1);
+		Assert.Equal(-411 + 0.8f * 60, dress.transform.localPosition.y, 1);
+		Assert.False(StaticVariables.SewingDone);
 	}
 
 	[Fact]
