@@ -819,7 +819,7 @@ public class collisionDetect : MonoBehaviour
 			StaticVariables.ClipsPick = true;
 			GameObject.Find ("Clips").GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Stage-4/Clips/5");
 			GameObject.Find ("Clips").GetComponent<Image> ().enabled = true;
-			collisionObject.GetComponent<RectTransform> ().anchoredPosition = new Vector2(-270, -400);
+			collisionObject.GetComponent<RectTransform> ().anchoredPosition = new Vector2(210, -400);
 			GameObject.Find ("Arrow").GetComponent<Image> ().enabled = false;
 			StartCoroutine ("ItemsUntagged", collisionObject.gameObject);
 

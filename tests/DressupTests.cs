@@ -48,7 +48,7 @@ public class DressupTests : Game
 	[Theory]
 	[InlineData("Sandles", 2, "SandleColl", "Sandle", "Sandles")]
 	[InlineData("Buttons", 5, "ButtonsColl", "Button", "BUttons")]
-	[InlineData("Clips", 3, "ClipsColl", "Clips", "Clips")]
+	[InlineData("Clips", 5, "ClipsColl", "Clips", "Clips")]
 	[InlineData("Bags", 4, "HandColl", "Bags", "Bags")]
 	public void D2_AnAccessoryDroppedOnHerShowsThatItemAndSetsItsOwnFlag(string kind, int item, string target, string worn, string folder)
 	{
@@ -60,8 +60,11 @@ public class DressupTests : Game
 		Assert.Equal(new[] { kind == "Sandles", kind == "Buttons", kind == "Clips", kind == "Bags" },
 			new[] { StaticVariables.SandlesPick, StaticVariables.ButtonsPick, StaticVariables.ClipsPick, StaticVariables.HandBagPick });
 		Assert.Equal("NotMove", GameObject.Find(kind + "Table" + item).tag);
+		Vector3 parked = At(kind + "Table" + item);
 		Engine.Run(0.4f);
 		Assert.Equal("Untagged", GameObject.Find(kind + "Table" + item).tag);
+		tools.EndDrag(Rect(kind + "Table" + item));
+		Assert.Equal(parked.x, At(kind + "Table" + item).x, 60.0); // parked nearer its own slot than the next, 120 away
 		Sprite dressed = Resources.Load<Sprite>("Stage-4/Character/G-2/1");
 		Assert.Equal(kind == "Bags", dressed == Find<Image>("Character2").sprite);
 	}
