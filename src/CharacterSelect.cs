@@ -102,6 +102,10 @@ public class CharacterSelect : MonoBehaviour {
 	public void CharacterSelectButton(RectTransform image)
 	{
 		MSState.audioClipSound(0,0.0f);
+		// Only a purchase on this press sets a lock flag, so OKMiniGameButton never charges again
+		// for an earlier one.
+		StaticVariables.Lock1CharacterPressed = false;
+		StaticVariables.Lock2CharacterPressed = false;
 		if(image.name == "Character1")
 		{
 			StaticVariables.CharacterSelected = 1;
@@ -178,6 +182,8 @@ public class CharacterSelect : MonoBehaviour {
 	{
 		MSState.audioClipSound(0,0.0f);
 		print("UnlockClick");
+		StaticVariables.Lock1CharacterPressed = false;
+		StaticVariables.Lock2CharacterPressed = false;
 		if(image.name == "LockButton1")
 		{
 			if(PlayerPrefs.GetInt("TotalCoins")>=800)

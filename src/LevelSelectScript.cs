@@ -369,6 +369,11 @@ public class LevelSelectScript : MonoBehaviour {
 	{
 		// The click sound plays before any scene load so every press is audible.
 		MSState.audioClipSound (0 , 0);
+		// Only a purchase on this press sets a Lock flag, so OKMiniGameButton never charges again
+		// for an earlier one.
+		StaticVariables.Lock1LevelPressed = false;
+		StaticVariables.Lock2LevelPressed = false;
+		StaticVariables.Lock3LevelPressed = false;
 		if (StaticVariables.CharacterSelected == 1)
 		{
 			// Level 1 never checks a key or coins and always opens.
@@ -384,8 +389,8 @@ public class LevelSelectScript : MonoBehaviour {
 				{
 					if(PlayerPrefs.GetInt("TotalCoins") >= 100)
 					{
-						// Exactly one Lock flag is set. This records which price a later
-						// OKMiniGameButton charges.
+						// Exactly one Lock flag is set, naming the level this press bought.
+						// OKMiniGameButton reads it.
 						StaticVariables.Lock1LevelPressed = true;
 						StaticVariables.Lock2LevelPressed = false;
 						StaticVariables.Lock3LevelPressed = false;
@@ -401,8 +406,8 @@ public class LevelSelectScript : MonoBehaviour {
 					}
 					else
 					{
-						// When coins run short, nothing is written. Only the popup opens, and the
-						// Lock flags keep their previous values.
+						// When coins run short, nothing is written. Only the popup opens, and no
+						// Lock flag is set.
 						MiniGamePopUp.SetActive(true);
 					}
 				}
@@ -708,6 +713,9 @@ public class LevelSelectScript : MonoBehaviour {
 	public void UnlockLevelButton(RectTransform image)
 	{
 		MSState.audioClipSound (0 , 0);
+		StaticVariables.Lock1LevelPressed = false;
+		StaticVariables.Lock2LevelPressed = false;
+		StaticVariables.Lock3LevelPressed = false;
 		if(image.name == "LockButton1")
 		{
 			if(PlayerPrefs.GetInt("TotalCoins") >= 100)
@@ -873,8 +881,8 @@ public class LevelSelectScript : MonoBehaviour {
 
 	/// <summary>
 	/// This charges the price and unlocks the level for whichever Lock flag is true, checked in the
-	/// order 1, 2, 3. The flags come from the last unlock attempt in LevelSelect or
-	/// UnlockLevelButton.
+	/// order 1, 2, 3. The flags come from the last press in LevelSelect or UnlockLevelButton, which
+	/// sets one only when it buys a level.
 	/// </summary>
 	public void OKMiniGameButton()
 	{

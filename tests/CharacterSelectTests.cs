@@ -100,16 +100,18 @@ public class CharacterSelectTests : Game
 	}
 
 	[Fact]
-	public void C5_PopupCrossClosesAndOkChargesForTheLastLockAndOpensMiniGames()
+	public void C5_PopupCrossClosesAndOkOpensMiniGamesWithoutChargingForAnEarlierPurchase()
 	{
-		Open(3000);
-		screen.UnlockCharacterButton(Rect("LockButton2"));
-		screen.CharacterSelectButton(Rect("Character2"));
-		screen.MiniGamePopUp.SetActive(true);
+		Open(1000);
+		screen.UnlockCharacterButton(Rect("LockButton1"));
+		screen.CharacterSelectButton(Rect("Character3"));
+		Assert.True(screen.MiniGamePopUp.activeSelf);
 		screen.CrossButton();
 		Assert.False(screen.MiniGamePopUp.activeSelf);
+		screen.UnlockCharacterButton(Rect("LockButton2"));
 		screen.OKMiniGameButton();
-		Assert.Equal(3000 - 1200 - 800 - 800, Coins);
+		Assert.Equal(200, Coins);
+		Assert.Equal(0, PlayerPrefs.GetInt("Character3Unlock"));
 		Assert.Equal(1, StaticVariables.MiniGameCallFrom);
 		Engine.Run(0);
 		Assert.Equal("MiniGameSelectionScene", Application.loadedLevelName);

@@ -110,16 +110,18 @@ public class LevelSelectTests : Game
 	}
 
 	[Fact]
-	public void L4_PopupCrossClosesAndOkChargesForTheLastLock()
+	public void L4_PopupCrossClosesAndOkOpensMiniGamesWithoutChargingForAnEarlierPurchase()
 	{
-		Open(2, 1000);
+		Open(2, 450);
 		screen.UnlockLevelButton(Rect("LockButton1"));
-		screen.UnlockLevelButton(Rect("LockButton2"));
-		screen.MiniGamePopUp.SetActive(true);
+		screen.LevelSelect(Rect("Level3Button"));
+		Assert.True(screen.MiniGamePopUp.activeSelf);
 		screen.CrossButton();
 		Assert.False(screen.MiniGamePopUp.activeSelf);
+		screen.UnlockLevelButton(Rect("LockButton2"));
 		screen.OKMiniGameButton();
-		Assert.Equal(1000 - 100 - 400 - 400, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal(350, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Level3UnlockForCharacter2"));
 		Assert.Equal(2, StaticVariables.MiniGameCallFrom);
 		Engine.Run(0);
 		Assert.Equal("MiniGameSelectionScene", Application.loadedLevelName);
