@@ -27,7 +27,7 @@ public class ClothSewing : MonoBehaviour
         {
             nextSpawn = Time.time + SpawnRate;
 
-            if (Physics.Raycast(gameObject.transform.position + new Vector3(transform.position.x, transform.position.y + rayCastValue, -10), gameObject.transform.forward, out hit, 250.0f))
+            if (Physics.Raycast(new Vector3(transform.position.x, transform.position.y + rayCastValue, -10), gameObject.transform.forward, out hit, 250.0f))
             {
                 print("Hit at x=" + hit.point.x + ",Hit at y=" + hit.point.y);
                 GameObject newEnemy = Instantiate(DotObject, hit.point, Quaternion.identity);

@@ -36,6 +36,7 @@ public class SewingTests : Game
 		line.AddComponent<BoxCollider2D>();
 		Scenes.Make("Seam", dress);
 		GameObject sewer = Scenes.Make("SewOBject", screen);
+		sewer.transform.localPosition = new Vector3(100, 0, 0);
 		sewer.AddComponent<ClothSewing>().DotObject = Scenes.Picture("Dot").gameObject;
 		GameObject needle = Scenes.Make("Sew", sewer);
 		needle.AddComponent<TweenPosition>();
