@@ -1213,13 +1213,14 @@ public class TouchTools : MonoBehaviour
 		}
 	
 		/// <summary>
-		/// Opens the coin screen by hand for the preparation stage. Unlike Update, it has no
-		/// activeSelf check, so each call starts another CoinsScreenAnim and adds to the saved
-		/// total again.
+		/// Opens the coin screen by hand for the preparation stage. Like Update, each Done button
+		/// does nothing once the panel is shown, so the reward is counted and saved once.
 		/// </summary>
 		public void DoneButtonPrep ()
 		{
 				print ("Done Btn");
+				if (CoinsPanel.activeSelf)
+						return;
 				MSState.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage1CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
@@ -1230,6 +1231,8 @@ public class TouchTools : MonoBehaviour
 
 		public void DoneButtonCutting ()
 		{
+				if (CoinsPanel.activeSelf)
+						return;
 				MSState.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage2CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
@@ -1239,6 +1242,8 @@ public class TouchTools : MonoBehaviour
 
 		public void DoneButtonSewing ()
 		{
+				if (CoinsPanel.activeSelf)
+						return;
 				MSState.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage3CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
@@ -1268,6 +1273,8 @@ public class TouchTools : MonoBehaviour
 		/// </summary>
 		public void DoneButtonDressup ()
 		{
+				if (CoinsPanel.activeSelf)
+						return;
 				MSState.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage4CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
