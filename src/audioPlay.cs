@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class audioPlay : MonoBehaviour {
 	public AudioClip buttonSound;
@@ -19,10 +20,15 @@ public class audioPlay : MonoBehaviour {
 	}
 
 	public void audioClipSound(int no, float delay){
+		// Each call waits with its own number, so a second call before this delay ends plays its
+		// own clip.
+		StartCoroutine (PlayAfterDelay (no, delay));
+	}
+
+	IEnumerator PlayAfterDelay(int no, float delay){
+		yield return new WaitForSeconds (delay);
 		number = no;
-		// Only one pending number is kept, so a second call before this delay ends changes which
-		// clip both scheduled calls play.
-		Invoke ("audioplaysound", delay);
+		audioplaysound ();
 	}
 
 	public void  audioplaysound(){
