@@ -297,10 +297,11 @@ public class collisionDetect : MonoBehaviour
 			collisionObject.transform.GetChild (0).GetComponent<ParticleEmitter> ().emit = true;
 			StaticVariables.PressAnim1 = true;
 			collisionObject.GetComponent<RectTransform> ().anchoredPosition = new Vector3 (-80f, 267f);
-			// A TweenPosition is added on every ironing pass and wobbles the iron back and forth
-			// in PingPong style over 0.3 seconds; IronAnim only disables it, so on later passes
-			// GetComponent may find an older tween than the one just added.
-			collisionObject.transform.gameObject.AddComponent<TweenPosition> ();
+			// A TweenPosition is added on the first ironing pass and wobbles the iron back and
+			// forth in PingPong style over 0.3 seconds; IronAnim only disables it, and later
+			// passes set up and enable the same tween again.
+			if (collisionObject.GetComponent<TweenPosition> () == null)
+				collisionObject.transform.gameObject.AddComponent<TweenPosition> ();
 			collisionObject.GetComponent<TweenPosition> ().duration = 0.3f;
 			collisionObject.transform.gameObject.GetComponent<TweenPosition> ().style = UITweener.Style.PingPong;
 			// The wobble runs from the drop point 40 to 50 units sideways, matching the snap
@@ -316,7 +317,8 @@ public class collisionDetect : MonoBehaviour
 			collisionObject.transform.GetChild (0).GetComponent<ParticleEmitter> ().emit = true;
 			StaticVariables.PressAnim2 = true;
 			collisionObject.GetComponent<RectTransform> ().anchoredPosition = new Vector3 (195f, 439f);
-			collisionObject.transform.gameObject.AddComponent<TweenPosition> ();
+			if (collisionObject.GetComponent<TweenPosition> () == null)
+				collisionObject.transform.gameObject.AddComponent<TweenPosition> ();
 			collisionObject.GetComponent<TweenPosition> ().duration = 0.3f;
 			collisionObject.transform.gameObject.GetComponent<TweenPosition> ().style = UITweener.Style.PingPong;
 			collisionObject.GetComponent<TweenPosition> ().from = new Vector3 (195f, 439f, 0);
@@ -330,7 +332,8 @@ public class collisionDetect : MonoBehaviour
 			gameObject.GetComponent<Image> ().CrossFadeAlpha (0, 0.5f, true);
 			StaticVariables.PressAnim3 = true;
 			collisionObject.GetComponent<RectTransform> ().anchoredPosition = new Vector3 (25f, 623f);
-			collisionObject.transform.gameObject.AddComponent<TweenPosition> ();
+			if (collisionObject.GetComponent<TweenPosition> () == null)
+				collisionObject.transform.gameObject.AddComponent<TweenPosition> ();
 			collisionObject.GetComponent<TweenPosition> ().duration = 0.3f;
 			collisionObject.transform.gameObject.GetComponent<TweenPosition> ().style = UITweener.Style.PingPong;
 			collisionObject.GetComponent<TweenPosition> ().from = new Vector3 (25f, 623f, 0);
