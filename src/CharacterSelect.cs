@@ -13,13 +13,13 @@ public class CharacterSelect : MonoBehaviour {
 	public GameObject MiniGamePopUp;
 	int characterNo;
 	int lastCharacterNo;
-	audioPlay MSState;
+	audioPlay audioPlayer;
 	private static InterstitialAd interstitial;
 	// Use this for initialization
 	void Start () 
 	{
 
-		MSState = GameObject.Find("SoundClip").GetComponent <audioPlay>();
+		audioPlayer = GameObject.Find("SoundClip").GetComponent <audioPlay>();
 		// Starts after 2 s and repeats every 2 s. Each tick blinks one character.
 		InvokeRepeating("ToggleEyes", 2, 2);
 		// "00" pads to at least two digits: 5 shows "05", and 1200 shows "1200".
@@ -76,14 +76,14 @@ public class CharacterSelect : MonoBehaviour {
 	}
 	public void NextButton(RectTransform image)
 	{
-		MSState.audioClipSound(0,0.0f);
+		audioPlayer.audioClipSound(0,0.0f);
 		// The 1 s delay lets the click sound play before the scene changes.
 		Invoke("LoadLevelGame",1.0f);
 	}
 
 	public void BackButton(RectTransform image)
 	{
-		MSState.audioClipSound(0,0.0f);
+		audioPlayer.audioClipSound(0,0.0f);
 		Destroy(GameObject.Find("BackgroundSound"));
 		Invoke ("LoadLevel", 1.0f);
 	}
@@ -101,7 +101,7 @@ public class CharacterSelect : MonoBehaviour {
 
 	public void CharacterSelectButton(RectTransform image)
 	{
-		MSState.audioClipSound(0,0.0f);
+		audioPlayer.audioClipSound(0,0.0f);
 		// Only a purchase on this press sets a lock flag, so OKMiniGameButton never charges again
 		// for an earlier one.
 		StaticVariables.Lock1CharacterPressed = false;
@@ -126,7 +126,7 @@ public class CharacterSelect : MonoBehaviour {
 					PlayerPrefs.SetInt("Character2Unlock",1);
 					StaticVariables.CharacterSelected = 2;
 					PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") - 800);
-					MSState.audioClipSound(2,0.0f);
+					audioPlayer.audioClipSound(2,0.0f);
 					GameObject.Find("CoinsText").GetComponent<Text>().text = PlayerPrefs.GetInt("TotalCoins").ToString("00");
 					Application.LoadLevel("LevelSelection");
 					ShowInterstitial ();
@@ -155,7 +155,7 @@ public class CharacterSelect : MonoBehaviour {
 					PlayerPrefs.SetInt("Character3Unlock",1);
 					StaticVariables.CharacterSelected = 3;
 					PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") - 1200);
-					MSState.audioClipSound(2,0.0f);
+					audioPlayer.audioClipSound(2,0.0f);
 					GameObject.Find("CoinsText").GetComponent<Text>().text = PlayerPrefs.GetInt("TotalCoins").ToString("00");
 					Application.LoadLevel("LevelSelection");
 					ShowInterstitial ();
@@ -180,7 +180,7 @@ public class CharacterSelect : MonoBehaviour {
 	/// </summary>
 	public void UnlockCharacterButton(RectTransform image)
 	{
-		MSState.audioClipSound(0,0.0f);
+		audioPlayer.audioClipSound(0,0.0f);
 		print("UnlockClick");
 		StaticVariables.Lock1CharacterPressed = false;
 		StaticVariables.Lock2CharacterPressed = false;
@@ -224,19 +224,19 @@ public class CharacterSelect : MonoBehaviour {
 	}
 	public void OKMiniGameButton()
 	{
-		MSState.audioClipSound(0,0.0f);
+		audioPlayer.audioClipSound(0,0.0f);
 		if(StaticVariables.Lock1CharacterPressed)
 		{
 			
 			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") - 800);
-			MSState.audioClipSound(2,0.0f);
+			audioPlayer.audioClipSound(2,0.0f);
 			GameObject.Find("CoinsText").GetComponent<Text>().text = PlayerPrefs.GetInt("TotalCoins").ToString("00");
 			PlayerPrefs.SetInt("Character2Unlock",1);
 		}
 		else if(StaticVariables.Lock2CharacterPressed)
 		{
 			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") - 1200);
-			MSState.audioClipSound(2,0.0f);
+			audioPlayer.audioClipSound(2,0.0f);
 			GameObject.Find("CoinsText").GetComponent<Text>().text = PlayerPrefs.GetInt("TotalCoins").ToString("00");
 			PlayerPrefs.SetInt("Character3Unlock",1);
 		}

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class LevelSelectScript : MonoBehaviour {
 
 	public GameObject MiniGamePopUp;
-	audioPlay MSState;
+	audioPlay audioPlayer;
 	int coins;
 
 	// Use this for initialization
@@ -39,8 +39,8 @@ public class LevelSelectScript : MonoBehaviour {
 		}
 
 		// The scene must contain an object named "SoundClip" with an audioPlay component. Every
-		// click handler below plays through MSState.
-		MSState = GameObject.Find ("SoundClip").GetComponent<audioPlay> ();
+		// click handler below plays through audioPlayer.
+		audioPlayer = GameObject.Find ("SoundClip").GetComponent<audioPlay> ();
 
 		print ("LevelSelectTotal" + PlayerPrefs.GetInt("TotalCoins"));
 		// The "00" format pads to at least two digits, so 5 shows as "05" and 250 shows as "250".
@@ -368,7 +368,7 @@ public class LevelSelectScript : MonoBehaviour {
 	public void LevelSelect(RectTransform image)
 	{
 		// The click sound plays before any scene load so every press is audible.
-		MSState.audioClipSound (0 , 0);
+		audioPlayer.audioClipSound (0 , 0);
 		// Only a purchase on this press sets a Lock flag, so OKMiniGameButton never charges again
 		// for an earlier one.
 		StaticVariables.Lock1LevelPressed = false;
@@ -680,7 +680,7 @@ public class LevelSelectScript : MonoBehaviour {
 	/// </summary>
 	public void BackButton(RectTransform image)
 	{
-		MSState.audioClipSound (0 , 0);
+		audioPlayer.audioClipSound (0 , 0);
 		
 		Invoke ("LoadLevelSplash" , 1.0f);
 	}
@@ -712,7 +712,7 @@ public class LevelSelectScript : MonoBehaviour {
 	/// </summary>
 	public void UnlockLevelButton(RectTransform image)
 	{
-		MSState.audioClipSound (0 , 0);
+		audioPlayer.audioClipSound (0 , 0);
 		StaticVariables.Lock1LevelPressed = false;
 		StaticVariables.Lock2LevelPressed = false;
 		StaticVariables.Lock3LevelPressed = false;
@@ -886,7 +886,7 @@ public class LevelSelectScript : MonoBehaviour {
 	/// </summary>
 	public void OKMiniGameButton()
 	{
-		MSState.audioClipSound (0 , 0);
+		audioPlayer.audioClipSound (0 , 0);
 
 		if (StaticVariables.Lock1LevelPressed == true)
 		{

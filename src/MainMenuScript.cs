@@ -12,7 +12,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 {
 
     public GameObject character, logo;
-    audioPlay MSState;
+    audioPlay audioPlayer;
 
     void Awake()
     {
@@ -31,7 +31,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
         initializeSDK();
 
-        MSState = GameObject.Find("SoundClip").GetComponent<audioPlay>();
+        audioPlayer = GameObject.Find("SoundClip").GetComponent<audioPlay>();
         // Started by name, so the coroutine can be stopped with StopCoroutine("logoAnimation");
         // renaming the method breaks this call silently.
         StartCoroutine("logoAnimation", logo.gameObject);
@@ -107,7 +107,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
     /// </summary>
     public void playButtonClick()
     {
-        MSState.audioClipSound(0,0);
+        audioPlayer.audioClipSound(0,0);
         Invoke("LoadLevelSelection", 1f);
     }
     public void LoadLevelSelection()
@@ -120,13 +120,13 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
     }
     public void MoreApps()
     {
-        MSState.audioClipSound(0, 0);
+        audioPlayer.audioClipSound(0, 0);
         Application.OpenURL(GssAdSdk.AdNetworkID_Android.MORE_APPS_URL);
     }
 
     public void RateApp()
     {
-        MSState.audioClipSound(0, 0);
+        audioPlayer.audioClipSound(0, 0);
         Application.OpenURL(GssAdSdk.AdNetworkID_Android.RateApp_URL);
     }
 

@@ -30,11 +30,11 @@ public class TouchTools : MonoBehaviour
 		public GameObject ClipsBar;
 		public GameObject ButtonsBar;
 		public GameObject CoinsPanel;
-		private audioPlay MSState;
+		private audioPlay audioPlayer;
 		// Use this for initialization
 		void Start ()
 		{
-				MSState = GameObject.Find ("SoundClip").GetComponent<audioPlay> ();
+				audioPlayer = GameObject.Find ("SoundClip").GetComponent<audioPlay> ();
 				if (GameObject.Find ("UpperTeeth")) {
 						// The int overload of Random.Range excludes the maximum, so this yields 1
 						// to 4 and picks one of "BadTeeth1" to "BadTeeth4".
@@ -81,7 +81,7 @@ public class TouchTools : MonoBehaviour
 				// reward run once per completion.
 				if (StaticVariables.Level1Complete == true && StaticVariables.LevelSelect == 1 && CoinsPanel.activeSelf != true) {
 						// [[ Coins Animation ]]
-						MSState.audioClipSound (4, 0);
+						audioPlayer.audioClipSound (4, 0);
 						CoinsPanel.SetActive (true);
 						
 						// Enabling the tween here and again inside PopupAnimationCoins makes the
@@ -104,7 +104,7 @@ public class TouchTools : MonoBehaviour
 				// end of the last cut.
 				if (StaticVariables.LowerPieceCut == true && StaticVariables.LevelSelect == 2 && CoinsPanel.activeSelf != true) {
 						// [[ Coins Animation ]]
-						MSState.audioClipSound (4, 0);
+						audioPlayer.audioClipSound (4, 0);
 						CoinsPanel.SetActive (true);
 						
 						GameObject.Find ("Stage2CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
@@ -119,7 +119,7 @@ public class TouchTools : MonoBehaviour
 				// ends only through DoneButtonDressup.
 				if (StaticVariables.SewingDone == true && StaticVariables.LevelSelect == 3 && CoinsPanel.activeSelf != true) {
 						// [[ Coins Animation ]]
-						MSState.audioClipSound (4, 0);
+						audioPlayer.audioClipSound (4, 0);
 						CoinsPanel.SetActive (true);
 						
 						GameObject.Find ("Stage3CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
@@ -1111,7 +1111,7 @@ public class TouchTools : MonoBehaviour
 		public void ClickFunction (RectTransform image)
 		{
 		
-				MSState.audioClipSound (0, 0);
+				audioPlayer.audioClipSound (0, 0);
 		
 				if (image.name == "SandleThumbnail") {
 			
@@ -1207,7 +1207,7 @@ public class TouchTools : MonoBehaviour
 		/// </summary>
 		public void HomeButton ()
 		{
-				MSState.audioClipSound (0, 0);
+				audioPlayer.audioClipSound (0, 0);
 				StaticVariables.resetAllVariables ();
 				Application.LoadLevel (0);
 		}
@@ -1221,7 +1221,7 @@ public class TouchTools : MonoBehaviour
 				print ("Done Btn");
 				if (CoinsPanel.activeSelf)
 						return;
-				MSState.audioClipSound (4, 0);
+				audioPlayer.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage1CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
 				CoinsPanel.transform.SetAsLastSibling ();
@@ -1233,7 +1233,7 @@ public class TouchTools : MonoBehaviour
 		{
 				if (CoinsPanel.activeSelf)
 						return;
-				MSState.audioClipSound (4, 0);
+				audioPlayer.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage2CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
 				CoinsPanel.transform.SetAsLastSibling ();
@@ -1244,7 +1244,7 @@ public class TouchTools : MonoBehaviour
 		{
 				if (CoinsPanel.activeSelf)
 						return;
-				MSState.audioClipSound (4, 0);
+				audioPlayer.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage3CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
 				CoinsPanel.transform.SetAsLastSibling ();
@@ -1258,7 +1258,7 @@ public class TouchTools : MonoBehaviour
 		/// </summary>
 		public void CoinsNextButton ()
 		{
-				MSState.audioClipSound (4, 0);
+				audioPlayer.audioClipSound (4, 0);
 				StaticVariables.resetAllVariables ();
 				Application.LoadLevel (1);
 				if (StaticVariables.isApronDoneBool && !StaticVariables.isApronDoneBoolComplete) {
@@ -1275,7 +1275,7 @@ public class TouchTools : MonoBehaviour
 		{
 				if (CoinsPanel.activeSelf)
 						return;
-				MSState.audioClipSound (4, 0);
+				audioPlayer.audioClipSound (4, 0);
 				CoinsPanel.SetActive (true);
 				GameObject.Find ("Stage4CoinsPopUp").GetComponent<TweenScale> ().enabled = true;
 				StartCoroutine ("PopupAnimationCoins", GameObject.Find ("Stage4CoinsPopUp").gameObject);

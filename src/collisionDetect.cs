@@ -10,13 +10,13 @@ using UnityEngine.UI;
 public class collisionDetect : MonoBehaviour
 {
 	private bool BpToolMoveBack;
-	private audioPlay MSState;
+	private audioPlay audioPlayer;
 	public GameObject SewingScreen;
 
 	void Start ()
 	{
 
-		MSState = GameObject.Find ("SoundClip").GetComponent<audioPlay> ();
+		audioPlayer = GameObject.Find ("SoundClip").GetComponent<audioPlay> ();
 		print ("Collision Script");
 	
 	}
@@ -247,7 +247,7 @@ public class collisionDetect : MonoBehaviour
 			// Fading the parent out while the child fades in gives a cross-dissolve from the dry
 			// cloth to the sprayed look.
 			gameObject.GetComponent<Image> ().CrossFadeAlpha (0, 1, true);
-			MSState.audioClipSound(1,0);
+			audioPlayer.audioClipSound(1,0);
 			// Removing the collider makes each area take only one spray.
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			gameObject.transform.GetChild (0).GetComponent<Image> ().CrossFadeAlpha (0, 0, true);
@@ -263,7 +263,7 @@ public class collisionDetect : MonoBehaviour
 			StartCoroutine ("SprayAnim", collisionObject.gameObject);
 		} else if (collisionObject.name == "SprayTable" && gameObject.name == "Press2" && iTween.Count (collisionObject.gameObject) <= 0) {
 			collisionObject.tag = "NotMove";
-			MSState.audioClipSound(1,0);
+			audioPlayer.audioClipSound(1,0);
 			gameObject.GetComponent<Image> ().CrossFadeAlpha (0, 1, true);
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			gameObject.transform.GetChild (0).GetComponent<Image> ().CrossFadeAlpha (0, 0, true);
@@ -277,7 +277,7 @@ public class collisionDetect : MonoBehaviour
 			StartCoroutine ("SprayAnim", collisionObject.gameObject);
 		} else if (collisionObject.name == "SprayTable" && gameObject.name == "Press3" && iTween.Count (collisionObject.gameObject) <= 0) {
 			collisionObject.tag = "NotMove";
-			MSState.audioClipSound(1,0);
+			audioPlayer.audioClipSound(1,0);
 			gameObject.GetComponent<Image> ().CrossFadeAlpha (0, 1, true);
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			gameObject.transform.GetChild (0).GetComponent<Image> ().CrossFadeAlpha (0, 0, true);
