@@ -30,11 +30,11 @@ public class ClothSewing : MonoBehaviour
             if (Physics.Raycast(new Vector3(transform.position.x, transform.position.y + rayCastValue, -10), gameObject.transform.forward, out hit, 250.0f))
             {
                 print("Hit at x=" + hit.point.x + ",Hit at y=" + hit.point.y);
-                GameObject newEnemy = Instantiate(DotObject, hit.point, Quaternion.identity);
+                GameObject newDot = Instantiate(DotObject, hit.point, Quaternion.identity);
                 // Passing false to SetParent keeps the local values, so the next line then sets
                 // the world position.
-                newEnemy.transform.SetParent(GameObject.Find("DressSewing").transform, false);
-                newEnemy.transform.position = gameObject.transform.position;
+                newDot.transform.SetParent(GameObject.Find("DressSewing").transform, false);
+                newDot.transform.position = gameObject.transform.position;
 
                 Debug.DrawRay(gameObject.transform.position, gameObject.transform.forward, Color.green);
             }

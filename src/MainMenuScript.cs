@@ -42,7 +42,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
     }
     
-    private static void ChartboostAdCached(CBLocation arg0)
+    private static void ChartboostAdCached(CBLocation location)
     {
         Debug.Log("ChartBoost  S1 Cache");
     }
@@ -50,7 +50,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
     /// <summary>
     /// When Chartboost fails to load, a Heyzap interstitial is shown in its place.
     /// </summary>
-    private static void ChartboostAdFailedToLoad(CBLocation arg0, CBImpressionError error)
+    private static void ChartboostAdFailedToLoad(CBLocation location, CBImpressionError error)
     {
         Debug.Log("ChartBoost Failed");
         HZInterstitialAd.show("default");
@@ -88,8 +88,8 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
         obj.GetComponent<TweenPosition>().enabled = true;
 
         yield return new WaitForSeconds(0.3f);
-        TweenPosition temp = TweenPosition.Begin(obj.gameObject, 0.03f, new Vector3(0, 349, 0));
-        temp.method = UITweener.Method.Linear; //here you can set the tween type you want
+        TweenPosition tween = TweenPosition.Begin(obj.gameObject, 0.03f, new Vector3(0, 349, 0));
+        tween.method = UITweener.Method.Linear; //here you can set the tween type you want
         yield return new WaitForSeconds(0.3f);
         GameObject.Find("PlayButton").GetComponent<Image>().enabled = true;
     }
