@@ -401,7 +401,7 @@ public class TouchTools : MonoBehaviour
 		
 						GameObject.Find ("PointArrow").GetComponent<Image> ().enabled = false;
 		
-				} else if (image.name == "PinBoxTable" && image.gameObject.tag != "NotMove" && image.gameObject.tag != "NotMove") {
+				} else if (image.name == "PinBoxTable" && image.gameObject.tag != "NotMove") {
 		
 						imageToMove = GameObject.Find ("Pin");
 		
